@@ -7,10 +7,11 @@ namespace Hello {
     /// </summary>
     [System.STAThreadAttribute]
     public static void Main() {
+      // The Application comes first, so the window registers with it and its closing ends the program.
+      Application a = new Application();
       Window w = new Window();
       w.Title="Hallo, Welt!";
       w.Show();
-      Application a = new Application();
       // Blocks until the last window closes.
       a.Run();
     }
