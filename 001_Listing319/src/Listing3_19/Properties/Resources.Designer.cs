@@ -31,8 +31,7 @@ namespace Listing3_19.Properties
             {
                 if (_resMgr == null)
                 {
-                    ResourceManager manager = new ResourceManager("Resources", typeof(Resources).Assembly);
-                    _resMgr = manager;
+                    _resMgr = new ResourceManager("Resources", typeof(Resources).Assembly);
                 }
                 return _resMgr;
             }
