@@ -31,7 +31,7 @@ namespace Button3D
 
         private void ShowKugel()
         {
-            double d = 5.0;
+            double dSize = 5.0;
             PerspectiveCamera c = new PerspectiveCamera();
             c.FarPlaneDistance = 100;
             c.NearPlaneDistance = 1;
@@ -50,7 +50,7 @@ namespace Button3D
             visLight.Content = lightWhite;
 
             ModelVisual3D visShape = new ModelVisual3D();
-            visShape.Content = ModelKugel(iRinge, iSeg, d);
+            visShape.Content = ModelKugel(iRinge, iSeg, dSize);
 
 
             view.Children.Add(visLight);
@@ -123,8 +123,8 @@ namespace Button3D
             mesh.Normals.Add(vNormal);
             mesh.Normals.Add(vNormal);
 
-            Material brush = new DiffuseMaterial(new SolidColorBrush(Colors.Blue));
-            GeometryModel3D mdl_geo = new GeometryModel3D(mesh, brush);
+            Material material = new DiffuseMaterial(new SolidColorBrush(Colors.Blue));
+            GeometryModel3D mdl_geo = new GeometryModel3D(mesh, material);
             Model3DGroup mdlgrp = new Model3DGroup();
             mdlgrp.Children.Add(mdl_geo);
             return mdlgrp;
